@@ -12,6 +12,8 @@ internal partial class Module1
         return num;
     }
 
+    internal static int Main(string[] args) => main(args);
+
     internal static void TestLog(string format, object args)
     {
     }
@@ -196,7 +198,7 @@ internal partial class Module1
     unsafe internal static void SetVarstr(Varstr* varstr, sbyte* data, uint size)
     {
         *(sbyte**)varstr = data;
-        *(uint*)((byte*)varstr + 4) = size;
+        *(uint*)((byte*)varstr + sizeof(void*)) = size;
     }
 
     unsafe internal static sbyte* GetVarstrData(Varstr* varstr)
@@ -206,7 +208,7 @@ internal partial class Module1
 
     unsafe internal static uint GetVarstrSize(Varstr* varstr)
     {
-        return *(uint*)((byte*)varstr + 4);
+        return *(uint*)((byte*)varstr + sizeof(void*));
     }
 
     unsafe internal static sbyte* GetPackBufferData(PackBuffer* buffer)
@@ -261,21 +263,21 @@ internal partial class Module1
 
     unsafe internal static sbyte* GetPackCursor(Pack* pack)
     {
-        // The Pack holds its buffer pointer at offset 4 and a write offset at offset 8, so the
-        // cursor is the buffer start plus that offset.
-        return GetPackBufferData(*(PackBuffer**)((byte*)pack + 4)) + *(int*)((byte*)pack + 8);
+        // The Pack holds its buffer pointer at offset 4 and a write offset right after it (offset 8
+        // in a 32-bit process), so the cursor is the buffer start plus that offset.
+        return GetPackBufferData(*(PackBuffer**)((byte*)pack + 4)) + *(int*)((byte*)pack + 4 + sizeof(void*));
     }
 
     unsafe internal static uint GetPackRemaining(Pack* pack)
     {
-        return GetPackBufferSize(*(PackBuffer**)((byte*)pack + 4)) - *(uint*)((byte*)pack + 8);
+        return GetPackBufferSize(*(PackBuffer**)((byte*)pack + 4)) - *(uint*)((byte*)pack + 4 + sizeof(void*));
     }
 
     unsafe internal static Pack* WritePackBytes(Pack* pack, void* s, uint n)
     {
         if (!WritePackBuffer(*(PackBuffer**)((byte*)pack + 4), (sbyte*)s, n))
         {
-            *((byte*)pack + 12) = 1;
+            *((byte*)pack + 8 + sizeof(void*)) = 1;
         }
         return pack;
     }
@@ -293,7 +295,7 @@ internal partial class Module1
         // data.
         if (len > 65535U)
         {
-            *((byte*)pack + 12) = 1;
+            *((byte*)pack + 8 + sizeof(void*)) = 1;
             len = 0U;
         }
         // The 16-bit length goes out before the bytes; readers must take the same two-byte prefix
@@ -306,7 +308,7 @@ internal partial class Module1
     {
         if (!ReplacePackBuffer(*(PackBuffer**)((byte*)pack + 4), pos, (sbyte*)data, rplen))
         {
-            *((byte*)pack + 12) = 1;
+            *((byte*)pack + 8 + sizeof(void*)) = 1;
         }
         // Returns the position just past the replaced range even when the replace fails, so
         // chained replaces keep advancing; only the error flag shows the failure.
@@ -332,28 +334,28 @@ internal partial class Module1
     unsafe internal static void InitUnpack(Unpack* unpack, void* data, uint size)
     {
         *(void**)((byte*)unpack + 4) = data;
-        *(uint*)((byte*)unpack + 8) = size;
+        *(uint*)((byte*)unpack + 4 + sizeof(void*)) = size;
     }
 
     unsafe internal static sbyte* ReadUnpackBytes(Unpack* unpack, uint* k)
     {
-        // A read longer than what remains is cut down to the remainder and sets the error flag at
-        // byte 12, so the returned pointer never points past the end; *k reports how many bytes
+        // A read longer than what remains is cut down to the remainder and sets the error flag
+        // after the size (byte 12 in a 32-bit process), so the returned pointer never points past the end; *k reports how many bytes
         // were actually taken.
-        if (*(uint*)((byte*)unpack + 8) < *k)
+        if (*(uint*)((byte*)unpack + 4 + sizeof(void*)) < *k)
         {
-            *((byte*)unpack + 12) = 1;
-            *k = *(uint*)((byte*)unpack + 8);
+            *((byte*)unpack + 8 + sizeof(void*)) = 1;
+            *k = *(uint*)((byte*)unpack + 4 + sizeof(void*));
         }
         sbyte* result = *(sbyte**)((byte*)unpack + 4);
         *(sbyte**)((byte*)unpack + 4) = result + *k;
-        *(uint*)((byte*)unpack + 8) = *(uint*)((byte*)unpack + 8) - *k;
+        *(uint*)((byte*)unpack + 4 + sizeof(void*)) = *(uint*)((byte*)unpack + 4 + sizeof(void*)) - *k;
         return result;
     }
 
     unsafe internal static uint GetUnpackRemaining(Unpack* unpack)
     {
-        return *(uint*)((byte*)unpack + 8);
+        return *(uint*)((byte*)unpack + 4 + sizeof(void*));
     }
 
     unsafe internal static Pack* WriteUInt8(Pack* p, byte i8)

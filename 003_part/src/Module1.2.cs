@@ -595,12 +595,12 @@ internal partial class Module1 {
         return result;
     }
     internal static unsafe std.NextVerifyIterator* ConstructFromFirst(std.NextVerifyVector* vector, std.NextVerifyIterator* iterator) {
-        InitNextVerifyIterator(iterator, *(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
+        InitNextVerifyIterator(iterator, (udbauth.NextVerify*)*(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
         std.NextVerifyIterator* result = iterator;
         return result;
     }
     internal static unsafe std.NextVerifyIterator* ConstructFromLast(std.NextVerifyVector* vector, std.NextVerifyIterator* iterator) {
-        InitNextVerifyIterator(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        InitNextVerifyIterator(iterator, (udbauth.NextVerify*)*(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
         std.NextVerifyIterator* result = iterator;
         return result;
     }

@@ -187,7 +187,7 @@ internal partial class Module1
 
 	internal static unsafe void ConstructNextVerifyRange(std.NextVerifyVector* vector, udbauth.NextVerify* _First, udbauth.NextVerify* _Last)
 	{
-		UninitDestroyNextVerifies(_First, _Last, &vector->_Alval);
+		UninitDestroyNextVerifies(_First, _Last, &vector->_Alval, default);
 	}
 
 	internal static unsafe void DeallocateNextVerifyBlock(std.NextVerifyAllocator* allocator, udbauth.NextVerify* _Ptr, UInt32 count)
@@ -209,7 +209,7 @@ internal partial class Module1
 
 	internal static unsafe void ConstructUserInfoRange(std.UserInfoVector* vector, udbauth.YYUserInfo* _First, udbauth.YYUserInfo* _Last)
 	{
-		UninitCopyUserInfos(_First, _Last, &vector->_Alval);
+		UninitCopyUserInfos(_First, _Last, &vector->_Alval, default);
 	}
 
 	internal static unsafe void DeallocateUserInfoBlock(std.UserInfoAllocator* allocator, udbauth.YYUserInfo* _Ptr, UInt32 count)
@@ -276,7 +276,7 @@ internal partial class Module1
 
 	internal static unsafe bool NextVerifyIteratorNotEquals(std.NextVerifyIterator* iterator, std.NextVerifyIterator* _Right)
 	{
-		return !CompareIteratorsChecked(iterator, _Right);
+		return !CompareIteratorsChecked((std.CheckedIterator*)iterator, (std.CheckedIterator*)_Right);
 	}
 
 	internal static unsafe std.UserInfoIteratorRef* InitUserInfoIteratorRef(std.UserInfoIteratorRef* iterator, udbauth.YYUserInfo* _Ptr, std._Container_base_aux* _Pvector)

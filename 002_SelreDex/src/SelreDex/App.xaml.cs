@@ -15,6 +15,8 @@ namespace SelreDex
 
         protected override void OnStartup(StartupEventArgs e)
         {
+            DispatcherUnhandledException += App_DispatcherUnhandledException;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             //获取全局启动参数
             DataCenter dataCenter = new DataCenter();
             // The first argument is a Base64 encoding of a Jce-serialized StartArgs. Malformed
