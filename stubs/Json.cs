@@ -7,8 +7,7 @@ namespace Json
     internal enum CommentPlacement
     {
         commentBefore,
-        commentAfterOnSameLine,
-        commentAfter
+        commentAfterOnSameLine
     }
 
     internal struct Features
@@ -72,13 +71,10 @@ namespace Json
 
         internal struct ErrorInfo
         {
-            internal Token token_;
             internal std.af message_;
-            internal sbyte* extra_;
         }
 
         internal Features features_;
-        internal sbyte* begin_;
         internal sbyte* end_;
         internal sbyte* current_;
         internal sbyte* lastValueEnd_;

@@ -9,7 +9,6 @@ namespace Security.Tests
         {
             Json.Reader reader = default;
             Module1.CreateDefaultFeatures(&reader.features_);
-            reader.begin_ = (sbyte*)text;
             reader.current_ = (sbyte*)text;
             reader.end_ = (sbyte*)text + length;
             reader.collectComments_ = true;

@@ -245,5 +245,15 @@ namespace Security.Tests
             Assert.Equal(0, PackError(&pack));
             Module1.DestroyPackBuffer(&buffer);
         }
+
+        [Fact]
+        public void ProxyListPacketBuildersGiveNoPacket()
+        {
+            using (YYProtocolPacket packet = new YYProtocolPacket())
+            {
+                Assert.Equal("", packet.PAudienceGetProxyListReqPacket(1, 2, 3, new System.Collections.ArrayList { "a" }));
+                Assert.Equal("", packet.PPresenterGetProxyListReqPacket(2, 1, new System.Collections.ArrayList { "a" }));
+            }
+        }
     }
 }

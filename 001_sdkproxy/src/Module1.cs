@@ -340,8 +340,8 @@ internal partial class Module1
     unsafe internal static sbyte* ReadUnpackBytes(Unpack* unpack, uint* k)
     {
         // A read longer than what remains is cut down to the remainder and sets the error flag
-        // after the size (byte 12 in a 32-bit process), so the returned pointer never points past the end; *k reports how many bytes
-        // were actually taken.
+        // after the size (byte 12 in a 32-bit process), so the returned pointer never points past
+        // the end; *k reports how many bytes were actually taken.
         if (*(uint*)((byte*)unpack + 4 + sizeof(void*)) < *k)
         {
             *((byte*)unpack + 8 + sizeof(void*)) = 1;
