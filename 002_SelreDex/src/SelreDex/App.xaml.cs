@@ -31,6 +31,7 @@ namespace SelreDex
             //没有参数或者启动失败则杀掉进程
             if (App.startArgs == null || dataCenter == null)
             {
+                DataCenter.waitLogWritten();
                 Process.GetCurrentProcess().Kill();
             }
             // Playback starts here, before base startup creates the hidden window.
@@ -56,6 +57,7 @@ namespace SelreDex
         {
             DataCenter.logMsg("未处理异常，进程退出。");
             e.Handled = true;
+            DataCenter.waitLogWritten();
             Process.GetCurrentProcess().Kill();
         }
 

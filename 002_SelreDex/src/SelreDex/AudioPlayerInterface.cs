@@ -33,7 +33,7 @@ namespace SelreDex
         public static extern void EasyAudioPlayer_Release(System.UInt64 player_id);
 
         [DllImport("easyaudioplayer.dll")]
-        public static extern bool EasyAudioPlayer_OpenStreamFromURL(System.UInt64 player_id, char[] utf8_url, int utf8_url_len, System.Int64 timeout_ms, ref System.UInt64 duration);
+        public static extern bool EasyAudioPlayer_OpenStreamFromURL(System.UInt64 player_id, byte[] utf8_url, int utf8_url_len, System.Int64 timeout_ms, ref System.UInt64 duration);
 
 
         [DllImport("easyaudioplayer.dll")]
@@ -117,13 +117,14 @@ namespace SelreDex
                 }
                 _lPlayerId = 0;
             }
+            DataCenter.waitLogWritten();
             Process.GetCurrentProcess().Kill();
         }
 
         public ulong play(string url, int iVolume)
         {
             UInt64 nDuration = 0;
-            char[] urlByte = System.Text.Encoding.UTF8.GetChars(System.Text.Encoding.Default.GetBytes(url.ToCharArray()));
+            byte[] urlByte = System.Text.Encoding.UTF8.GetBytes(url);
 
             _lPlayerId = 0;
             if (EasyAudioPlayer_Create(ref _lPlayerId))
@@ -178,7 +179,9 @@ namespace SelreDex
         /// </summary>
         public static void CallBackFunction(IntPtr utf8_text, int utf8_text_len, IntPtr user_data)
         {
-            string str = Marshal.PtrToStringAnsi(utf8_text);
+            byte[] text = new byte[utf8_text_len];
+            Marshal.Copy(utf8_text, text, 0, utf8_text_len);
+            string str = Encoding.UTF8.GetString(text);
             Trace.WriteLine(str);
             DataCenter.logMsg(str);
         }

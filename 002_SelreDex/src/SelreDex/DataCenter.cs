@@ -12,6 +12,7 @@ namespace SelreDex
         private Object lockDataObj = new Object();
         private static String fileName = "";
         private static Object logFileLockObj = new Object();
+        private static int pendingLogWrites = 0;
         /// <summary>
         /// 打印log
         /// </summary>
@@ -29,7 +30,7 @@ namespace SelreDex
                     // Frame 0 is this method and frame 1 is its caller. File names and line
                     // numbers need debug symbols; without them they come out empty or 0.
                     temp = sfArr.Length > 1 ?
-                        sfArr[0].GetFileName() + "(" + sfArr[1].GetFileLineNumber().ToString() + ") :" + sfArr[1].GetMethod().Name :
+                        sfArr[1].GetFileName() + "(" + sfArr[1].GetFileLineNumber().ToString() + ") :" + sfArr[1].GetMethod().Name :
                         "";
 
                 }
@@ -42,11 +43,13 @@ namespace SelreDex
                         nowDttm.Hour.ToString() + ":" + nowDttm.Minute.ToString() + ":" + nowDttm.Second.ToString()
                         + "." + nowDttm.Millisecond.ToString();
                 string f = s + " TeamVoice: Pid=" + Process.GetCurrentProcess().Id.ToString() + " Tid =" + Thread.CurrentThread.ManagedThreadId.ToString() + ":" + temp + "  ==>>> ";
-                f += format;
-                string msg = string.Format(f, args);
+                // Text logged without arguments is written as it is, braces included.
+                f += args.Length == 0 ? format : string.Format(format, args);
+                string msg = f;
 
                 // The text is built on the calling thread and written on a pool thread. Lines from
                 // separate calls may reach the file out of order.
+                Interlocked.Increment(ref pendingLogWrites);
                 ThreadPool.QueueUserWorkItem(new WaitCallback((obj) =>
                 {
                     try
@@ -128,10 +131,25 @@ namespace SelreDex
                     {
                         Console.WriteLine(e.Message);
                     }
+                    finally
+                    {
+                        Interlocked.Decrement(ref pendingLogWrites);
+                    }
                 }));
             }
             catch (Exception)
             {
+            }
+        }
+
+        /// <summary>
+        /// Waits until every queued log line is written, so that ending the process keeps them.
+        /// </summary>
+        public static void waitLogWritten()
+        {
+            while (Volatile.Read(ref pendingLogWrites) > 0)
+            {
+                Thread.Sleep(1);
             }
         }
 
