@@ -1,5 +1,5 @@
-// Stand-in for the JSON library (Json) whose reader 003 scans with: the reader's state, its
-// character and token reading, comments, errors and the value iterator, written from 003's calls.
+// Stand-in for the JSON library (Json) whose reader Module1 scans with: the reader's state, its
+// character and token reading, comments, errors and the value iterator, written from its calls.
 using System.Runtime.InteropServices;
 
 namespace Json

@@ -1,4 +1,4 @@
-// Stand-in for the C++ standard library types (std) that 003 reaches through pointers: plain
+// Stand-in for the C++ standard library types (std) that Module1 reaches through pointers: plain
 // layouts, and the string, iterator and vector members that its code calls.
 using System;
 using System.Runtime.InteropServices;

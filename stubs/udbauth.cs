@@ -1,5 +1,5 @@
 // Stand-in for the login SDK (udbauth), a sign-in service that is not rebuilt here: its event and
-// record types as 003 lays them out, and the members that allocate, fill, copy and destroy them.
+// record types as Module1 lays them out, and the members that allocate, fill, copy and destroy them.
 // It signs no one in.
 using System.Runtime.InteropServices;
 
