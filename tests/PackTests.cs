@@ -158,7 +158,7 @@ namespace Security.Tests
                 Assert.Equal(3u, k);
                 Assert.Equal(0u, Module1.GetUnpackRemaining(&unpack));
                 Assert.Equal(1, UnpackError(&unpack));
-                Assert.Equal(0u, Module1.aep(&unpack));
+                Assert.Equal(0u, Module1.PopUInt32(&unpack));
             }
         }
 
@@ -220,27 +220,27 @@ namespace Security.Tests
             Module1.PackSlaveProxyInfo(&slave, &pack);
 
             Unpack u = NewUnpack(&buffer);
-            Assert.Equal(1ul, Module1.aeq(&u));
-            Assert.Equal(2, Module1.aen(&u));
-            Assert.Equal(2u, Module1.aep(&u));
-            Assert.Equal(31u, Module1.aep(&u));
-            Assert.Equal(32u, Module1.aep(&u));
-            Assert.Equal(4, Module1.aen(&u));
-            Assert.Equal(5, Module1.aeo(&u));
-            Assert.Equal(6ul, Module1.aeq(&u));
-            Assert.Equal(7, Module1.aen(&u));
+            Assert.Equal(1ul, Module1.PopUInt64(&u));
+            Assert.Equal(2, Module1.PopUInt8(&u));
+            Assert.Equal(2u, Module1.PopUInt32(&u));
+            Assert.Equal(31u, Module1.PopUInt32(&u));
+            Assert.Equal(32u, Module1.PopUInt32(&u));
+            Assert.Equal(4, Module1.PopUInt8(&u));
+            Assert.Equal(5, Module1.PopUInt16(&u));
+            Assert.Equal(6ul, Module1.PopUInt64(&u));
+            Assert.Equal(7, Module1.PopUInt8(&u));
             for (uint i = 8; i <= 12; i++)
             {
-                Assert.Equal(i, Module1.aep(&u));
+                Assert.Equal(i, Module1.PopUInt32(&u));
             }
-            Assert.Equal(13ul, Module1.aeq(&u));
-            Assert.Equal(14u, Module1.aep(&u));
-            Assert.Equal(1u, Module1.aep(&u));
-            Assert.Equal(0x7F000001u, Module1.aep(&u));
-            Assert.Equal(8080, Module1.aeo(&u));
-            Assert.Equal(0u, Module1.aep(&u));
-            Assert.Equal(0x7F000002u, Module1.aep(&u));
-            Assert.Equal(9090, Module1.aeo(&u));
+            Assert.Equal(13ul, Module1.PopUInt64(&u));
+            Assert.Equal(14u, Module1.PopUInt32(&u));
+            Assert.Equal(1u, Module1.PopUInt32(&u));
+            Assert.Equal(0x7F000001u, Module1.PopUInt32(&u));
+            Assert.Equal(8080, Module1.PopUInt16(&u));
+            Assert.Equal(0u, Module1.PopUInt32(&u));
+            Assert.Equal(0x7F000002u, Module1.PopUInt32(&u));
+            Assert.Equal(9090, Module1.PopUInt16(&u));
             Assert.Equal(0u, Module1.GetUnpackRemaining(&u));
             Assert.Equal(0, PackError(&pack));
             Module1.DestroyPackBuffer(&buffer);

@@ -213,32 +213,32 @@ internal partial class Module1
 
     unsafe internal static sbyte* GetPackBufferData(PackBuffer* buffer)
     {
-        return ahh((PackBufferBase*)buffer);
+        return GetPackBufferBaseData((PackBufferBase*)buffer);
     }
 
     unsafe internal static uint GetPackBufferSize(PackBuffer* buffer)
     {
-        return ahi((PackBufferBase*)buffer);
+        return GetPackBufferBaseSize((PackBufferBase*)buffer);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool ReservePackBuffer(PackBuffer* buffer, uint n)
     {
-        bool result = asr((PackBufferBase*)buffer, n, 0);
+        bool result = ReservePackBufferBase((PackBufferBase*)buffer, n, 0);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool WritePackBuffer(PackBuffer* buffer, sbyte* data, uint size)
     {
-        bool result = ass((PackBufferBase*)buffer, data, size);
+        bool result = AppendPackBufferBase((PackBufferBase*)buffer, data, size);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool ReplacePackBuffer(PackBuffer* buffer, uint pos, sbyte* rep, uint n)
     {
-        bool result = ast((PackBufferBase*)buffer, pos, rep, n);
+        bool result = ReplacePackBufferBase((PackBufferBase*)buffer, pos, rep, n);
         return result;
     }
 
@@ -284,7 +284,7 @@ internal partial class Module1
 
     unsafe internal static Pack* WritePackString(Pack* pack, NativeStringBuffer* s)
     {
-        Pack* result = WritePackBlob(pack, (void*)bjt(s), bju(s));
+        Pack* result = WritePackBlob(pack, (void*)GetNativeStringData(s), GetNativeStringSize(s));
         return result;
     }
 
@@ -300,7 +300,7 @@ internal partial class Module1
         }
         // The 16-bit length goes out before the bytes; readers must take the same two-byte prefix
         // first.
-        Pack* result = WritePackBytes(ady(pack, (ushort)len), s, len);
+        Pack* result = WritePackBytes(PushUInt16(pack, (ushort)len), s, len);
         return result;
     }
 
@@ -360,25 +360,25 @@ internal partial class Module1
 
     unsafe internal static Pack* WriteUInt8(Pack* p, byte i8)
     {
-        adx(p, i8);
+        PushUInt8(p, i8);
         return p;
     }
 
     unsafe internal static Pack* WriteUInt16(Pack* p, ushort i16)
     {
-        ady(p, i16);
+        PushUInt16(p, i16);
         return p;
     }
 
     unsafe internal static Pack* WriteUInt32(Pack* p, uint i32)
     {
-        adz(p, i32);
+        PushUInt32(p, i32);
         return p;
     }
 
     unsafe internal static Pack* WriteUInt64(Pack* p, ulong i64)
     {
-        aea(p, i64);
+        PushUInt64(p, i64);
         return p;
     }
 
@@ -390,37 +390,37 @@ internal partial class Module1
 
     unsafe internal static Unpack* ReadUInt32(Unpack* p, uint* i32)
     {
-        *i32 = aep(p);
+        *i32 = PopUInt32(p);
         return p;
     }
 
     unsafe internal static Unpack* ReadUInt64(Unpack* p, ulong* i64)
     {
-        *i64 = aeq(p);
+        *i64 = PopUInt64(p);
         return p;
     }
 
     unsafe internal static Unpack* ReadUInt16(Unpack* p, ushort* i16)
     {
-        *i16 = aeo(p);
+        *i16 = PopUInt16(p);
         return p;
     }
 
     unsafe internal static Unpack* ReadUInt8(Unpack* p, byte* i8)
     {
-        *i8 = aen(p);
+        *i8 = PopUInt8(p);
         return p;
     }
 
     unsafe internal static PackBuffer* InitPackBuffer(PackBuffer* buffer)
     {
-        ahf((PackBufferBase*)buffer);
+        InitPackBufferBase((PackBufferBase*)buffer);
         return buffer;
     }
 
     unsafe internal static void DestroyPackBuffer(PackBuffer* buffer)
     {
-        ahg((PackBufferBase*)buffer);
+        DestroyPackBufferBase((PackBufferBase*)buffer);
     }
 
     unsafe internal static void PackPresenterLiveParam(PresenterLiveParam* param, Pack* pk)
@@ -437,7 +437,7 @@ internal partial class Module1
 
     unsafe internal static void ReleasePresenterLiveParam(PresenterLiveParam* param)
     {
-        aev((Marshallable*)param);
+        ReleaseMarshallable((Marshallable*)param);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -467,9 +467,9 @@ internal partial class Module1
         WriteUInt32(pk, *(uint*)((byte*)info + 4));
         // Two address lists are written in order from offsets 8 and 32, followed by one single
         // address from offset 56; the reader must use the same sequence.
-        asw(pk, (ProxyAddressList*)((byte*)info + 8));
-        asw(pk, (ProxyAddressList*)((byte*)info + 32));
-        asx(pk, (ProxyAddressInfo*)((byte*)info + 56));
+        WriteProxyAddressList(pk, (ProxyAddressList*)((byte*)info + 8));
+        WriteProxyAddressList(pk, (ProxyAddressList*)((byte*)info + 32));
+        WriteProxyAddressInfo(pk, (ProxyAddressInfo*)((byte*)info + 56));
     }
 
     unsafe internal static void PackProxyListRequest(PPresenterGetProxyListReq* info, Pack* pk)
@@ -477,14 +477,14 @@ internal partial class Module1
         // The fields go out as u64, u8, the id list, a nested marshallable, u8, four u32s, u32,
         // then u64; the receiver depends on this exact order.
         WriteUInt8(WriteUInt64(pk, *(ulong*)((byte*)info + 8)), *((byte*)info + 16));
-        atf(pk, (ProxyIdList*)((byte*)info + 20));
-        WriteUInt32(WriteUInt32(WriteUInt32(WriteUInt32(WriteUInt8(aey(pk, (Marshallable*)((byte*)info + 44)), *((byte*)info + 80)), *(uint*)((byte*)info + 84)), *(uint*)((byte*)info + 88)), *(uint*)((byte*)info + 92)), *(uint*)((byte*)info + 96));
+        WriteProxyIdList(pk, (ProxyIdList*)((byte*)info + 20));
+        WriteUInt32(WriteUInt32(WriteUInt32(WriteUInt32(WriteUInt8(WriteMarshallable(pk, (Marshallable*)((byte*)info + 44)), *((byte*)info + 80)), *(uint*)((byte*)info + 84)), *(uint*)((byte*)info + 88)), *(uint*)((byte*)info + 92)), *(uint*)((byte*)info + 96));
         WriteUInt64(WriteUInt32(pk, *(uint*)((byte*)info + 100)), *(ulong*)((byte*)info + 104));
     }
 
     unsafe internal static void ReleaseDxObject(DxObject* A_0)
     {
-        ahm((DxBase*)A_0);
+        ReleaseDxBase((DxBase*)A_0);
     }
 
     unsafe internal static void PackFuzzyQueryParam(FuzzyQueryParam* info, Pack* pk)
@@ -497,7 +497,7 @@ internal partial class Module1
         bool flag;
         // Only a byte equal to 1 reads as true; 0 and every other value, such as 2, become false,
         // so the stored bool is always 0 or 1.
-        if (aen(up) == 1)
+        if (PopUInt8(up) == 1)
         {
             flag = true;
         }

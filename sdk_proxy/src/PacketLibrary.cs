@@ -106,25 +106,25 @@ internal unsafe struct NativeStringBuffer
 
 internal partial class Module1
 {
-    unsafe internal static void ahf(PackBufferBase* buffer)
+    unsafe internal static void InitPackBufferBase(PackBufferBase* buffer)
     {
         buffer->_data = null;
         buffer->_size = 0;
         buffer->_capacity = 0;
     }
 
-    unsafe internal static void ahg(PackBufferBase* buffer)
+    unsafe internal static void DestroyPackBufferBase(PackBufferBase* buffer)
     {
         delete(buffer->_data);
-        ahf(buffer);
+        InitPackBufferBase(buffer);
     }
 
-    unsafe internal static sbyte* ahh(PackBufferBase* buffer)
+    unsafe internal static sbyte* GetPackBufferBaseData(PackBufferBase* buffer)
     {
         return buffer->_data;
     }
 
-    unsafe internal static uint ahi(PackBufferBase* buffer)
+    unsafe internal static uint GetPackBufferBaseSize(PackBufferBase* buffer)
     {
         return buffer->_size;
     }
@@ -133,7 +133,7 @@ internal partial class Module1
     /// Makes room for n more bytes (and spare beyond them), at least doubling the block; false
     /// when the block cannot be had.
     /// </summary>
-    unsafe internal static bool asr(PackBufferBase* buffer, uint n, uint spare)
+    unsafe internal static bool ReservePackBufferBase(PackBufferBase* buffer, uint n, uint spare)
     {
         uint need = buffer->_size + n + spare;
         if (need <= buffer->_capacity)
@@ -153,9 +153,9 @@ internal partial class Module1
         return true;
     }
 
-    unsafe internal static bool ass(PackBufferBase* buffer, sbyte* data, uint size)
+    unsafe internal static bool AppendPackBufferBase(PackBufferBase* buffer, sbyte* data, uint size)
     {
-        if (!asr(buffer, size, 0))
+        if (!ReservePackBufferBase(buffer, size, 0))
         {
             return false;
         }
@@ -167,7 +167,7 @@ internal partial class Module1
     /// <summary>
     /// Overwrites n bytes at pos; false when they do not lie within the written bytes.
     /// </summary>
-    unsafe internal static bool ast(PackBufferBase* buffer, uint pos, sbyte* rep, uint n)
+    unsafe internal static bool ReplacePackBufferBase(PackBufferBase* buffer, uint pos, sbyte* rep, uint n)
     {
         if ((ulong)pos + n > buffer->_size)
         {
@@ -177,12 +177,12 @@ internal partial class Module1
         return true;
     }
 
-    unsafe internal static sbyte* bjt(NativeStringBuffer* s)
+    unsafe internal static sbyte* GetNativeStringData(NativeStringBuffer* s)
     {
         return s->_data;
     }
 
-    unsafe internal static uint bju(NativeStringBuffer* s)
+    unsafe internal static uint GetNativeStringSize(NativeStringBuffer* s)
     {
         return s->_size;
     }
@@ -202,42 +202,42 @@ internal partial class Module1
         return k == sizeof(T) ? *(T*)data : default(T);
     }
 
-    unsafe internal static Pack* adx(Pack* pack, byte i8)
+    unsafe internal static Pack* PushUInt8(Pack* pack, byte i8)
     {
         return WriteValue(pack, i8);
     }
 
-    unsafe internal static Pack* ady(Pack* pack, ushort i16)
+    unsafe internal static Pack* PushUInt16(Pack* pack, ushort i16)
     {
         return WriteValue(pack, KeepUInt16(pack, i16));
     }
 
-    unsafe internal static Pack* adz(Pack* pack, uint i32)
+    unsafe internal static Pack* PushUInt32(Pack* pack, uint i32)
     {
         return WriteValue(pack, KeepUInt32(pack, i32));
     }
 
-    unsafe internal static Pack* aea(Pack* pack, ulong i64)
+    unsafe internal static Pack* PushUInt64(Pack* pack, ulong i64)
     {
         return WriteValue(pack, KeepUInt64(pack, i64));
     }
 
-    unsafe internal static byte aen(Unpack* unpack)
+    unsafe internal static byte PopUInt8(Unpack* unpack)
     {
         return ReadValue<byte>(unpack);
     }
 
-    unsafe internal static ushort aeo(Unpack* unpack)
+    unsafe internal static ushort PopUInt16(Unpack* unpack)
     {
         return KeepUInt16Value(unpack, ReadValue<ushort>(unpack));
     }
 
-    unsafe internal static uint aep(Unpack* unpack)
+    unsafe internal static uint PopUInt32(Unpack* unpack)
     {
         return KeepUInt32Value(unpack, ReadValue<uint>(unpack));
     }
 
-    unsafe internal static ulong aeq(Unpack* unpack)
+    unsafe internal static ulong PopUInt64(Unpack* unpack)
     {
         return KeepUInt64Value(unpack, ReadValue<ulong>(unpack));
     }
@@ -245,34 +245,34 @@ internal partial class Module1
     /// <summary>
     /// An address list goes out as its count (u32), then each address: IP (u32), port (u16).
     /// </summary>
-    unsafe internal static Pack* asw(Pack* pk, ProxyAddressList* list)
+    unsafe internal static Pack* WriteProxyAddressList(Pack* pk, ProxyAddressList* list)
     {
         uint count = *(uint*)((byte*)list + 4);
         ProxyAddressInfo* items = *(ProxyAddressInfo**)((byte*)list + 8);
-        adz(pk, count);
+        PushUInt32(pk, count);
         for (uint i = 0; i < count; i++)
         {
-            asx(pk, items + i);
+            WriteProxyAddressInfo(pk, items + i);
         }
         return pk;
     }
 
-    unsafe internal static Pack* asx(Pack* pk, ProxyAddressInfo* info)
+    unsafe internal static Pack* WriteProxyAddressInfo(Pack* pk, ProxyAddressInfo* info)
     {
-        return ady(adz(pk, *(uint*)((byte*)info + 4)), *(ushort*)((byte*)info + 8));
+        return PushUInt16(PushUInt32(pk, *(uint*)((byte*)info + 4)), *(ushort*)((byte*)info + 8));
     }
 
     /// <summary>
     /// An id list goes out as its count (u32), then each id (u32).
     /// </summary>
-    unsafe internal static Pack* atf(Pack* pk, ProxyIdList* list)
+    unsafe internal static Pack* WriteProxyIdList(Pack* pk, ProxyIdList* list)
     {
         uint count = *(uint*)((byte*)list + 4);
         uint* ids = *(uint**)((byte*)list + 8);
-        adz(pk, count);
+        PushUInt32(pk, count);
         for (uint i = 0; i < count; i++)
         {
-            adz(pk, ids[i]);
+            PushUInt32(pk, ids[i]);
         }
         return pk;
     }
@@ -281,7 +281,7 @@ internal partial class Module1
     /// A Marshallable's vtable slot holds the number of its type, so a nested struct is written
     /// through its own Pack function.
     /// </summary>
-    unsafe internal static Pack* aey(Pack* pk, Marshallable* m)
+    unsafe internal static Pack* WriteMarshallable(Pack* pk, Marshallable* m)
     {
         switch (m->_vptr)
         {
@@ -297,12 +297,12 @@ internal partial class Module1
     /// <summary>
     /// Releasing a struct clears its vtable slot: it names no type afterwards.
     /// </summary>
-    unsafe internal static void aev(Marshallable* m)
+    unsafe internal static void ReleaseMarshallable(Marshallable* m)
     {
         m->_vptr = 0;
     }
 
-    unsafe internal static void ahm(DxBase* dx)
+    unsafe internal static void ReleaseDxBase(DxBase* dx)
     {
         dx->_vptr = 0;
     }
