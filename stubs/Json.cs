@@ -71,7 +71,7 @@ namespace Json
 
         internal struct ErrorInfo
         {
-            internal std.af message_;
+            internal std.basic_string message_;
         }
 
         internal Features features_;
@@ -85,7 +85,7 @@ namespace Json
         internal CommentPlacement commentPlacement_;
         internal int errorCount_;
         internal Token errorToken_;
-        internal std.CharBuffer* errorMessage_;
+        internal std.basic_string* errorMessage_;
     }
 }
 
@@ -216,7 +216,7 @@ internal partial class Module1
         reader->commentPlacement_ = placement;
     }
 
-    internal static unsafe void AddError(Json.Reader* reader, std.CharBuffer* message, Json.Reader.Token* token, sbyte* extra)
+    internal static unsafe void AddError(Json.Reader* reader, std.basic_string* message, Json.Reader.Token* token, sbyte* extra)
     {
         reader->errorCount_++;
         reader->errorToken_ = *token;

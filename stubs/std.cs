@@ -21,10 +21,6 @@ namespace std
     {
     }
 
-    internal struct CharBuffer
-    {
-    }
-
     internal struct CheckedIterator
     {
     }
@@ -275,7 +271,7 @@ namespace std
     /// A C++ string of the 32-bit layout (28 bytes), reached only through the C++ library.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct af
+    internal struct basic_string
     {
     }
 

@@ -66,11 +66,11 @@ namespace udbauth
     internal struct NextVerify
     {
         internal uint _teamID;
-        internal std.af _teamAccount;
-        internal std.af _teamPhone;
-        internal std.af _teamName;
+        internal std.basic_string _teamAccount;
+        internal std.basic_string _teamPhone;
+        internal std.basic_string _teamName;
         internal int _setting_status;
-        internal std.af _app_name;
+        internal std.basic_string _app_name;
         internal uint _bel_union_id;
         internal uint _tmp_bel_union_id;
     }
@@ -80,12 +80,12 @@ namespace udbauth
     /// </summary>
     internal struct YYUserInfo
     {
-        internal std.af sSex;
-        internal std.af sNick;
-        internal std.af sAccount;
-        internal std.af sUnionAccount;
-        internal std.af sAvatarUrl;
-        internal std.af sMemo;
+        internal std.basic_string sSex;
+        internal std.basic_string sNick;
+        internal std.basic_string sAccount;
+        internal std.basic_string sUnionAccount;
+        internal std.basic_string sAvatarUrl;
+        internal std.basic_string sMemo;
         internal uint uStatus;
     }
 }

@@ -79,12 +79,12 @@ internal partial class Module1
 		return allocator;
 	}
 
-	internal static unsafe std.EventAllocator* AssignFhHolder(std.EventAllocator* allocator, std.EventAllocator* other)
+	internal static unsafe std.EventAllocator* AssignEventAllocator(std.EventAllocator* allocator, std.EventAllocator* other)
 	{
 		return allocator;
 	}
 
-	internal static unsafe std.JsonNodeAllocator* AssignFlHolder(std.JsonNodeAllocator* allocator, std.JsonNodeAllocator* other)
+	internal static unsafe std.JsonNodeAllocator* AssignJsonNodeAllocator(std.JsonNodeAllocator* allocator, std.JsonNodeAllocator* other)
 	{
 		return allocator;
 	}
@@ -233,7 +233,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.NextVerifyIterator* InitNextVerifyIterator(std.NextVerifyIterator* iterator, udbauth.NextVerify* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		NormalizeHgIterator((std.NextVerifyIteratorBase*)iterator);
+		NormalizeNextVerifyIteratorBase((std.NextVerifyIteratorBase*)iterator);
 		std.NextVerifyVector* vector = (std.NextVerifyVector*)_Pvector;
 		// Accepts any position from first through last inclusive. last stands for the end
 		// position, so an iterator may sit there but not be dereferenced.
@@ -300,13 +300,13 @@ internal partial class Module1
 		return !UserInfoIteratorEquals(iterator, _Right);
 	}
 
-	internal static unsafe std.NextVerifyIteratorBase* NormalizeHgIterator(std.NextVerifyIteratorBase* iterator)
+	internal static unsafe std.NextVerifyIteratorBase* NormalizeNextVerifyIteratorBase(std.NextVerifyIteratorBase* iterator)
 	{
-		NormalizeHhIterator((std.NextVerifyIteratorCore*)iterator);
+		NormalizeNextVerifyIteratorCore((std.NextVerifyIteratorCore*)iterator);
 		return iterator;
 	}
 
-	internal static unsafe std.NextVerifyIteratorCore* NormalizeHhIterator(std.NextVerifyIteratorCore* iterator)
+	internal static unsafe std.NextVerifyIteratorCore* NormalizeNextVerifyIteratorCore(std.NextVerifyIteratorCore* iterator)
 	{
 		ResetIteratorBaseAux((std._Iterator_base_aux*)iterator);
 		return iterator;
@@ -382,7 +382,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.UserInfoIterator* InitUserInfoIterator(std.UserInfoIterator* iterator, udbauth.YYUserInfo* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		NormalizeHiIterator((std.UserInfoIteratorBase*)iterator);
+		NormalizeUserInfoIteratorBase((std.UserInfoIteratorBase*)iterator);
 		std.UserInfoVector* vector = (std.UserInfoVector*)_Pvector;
 		if (_Pvector == null || vector->_Myfirst > _Ptr || !(_Ptr <= vector->_Mylast))
 		{
@@ -404,13 +404,13 @@ internal partial class Module1
 		return iterator->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe std.UserInfoIteratorBase* NormalizeHiIterator(std.UserInfoIteratorBase* iterator)
+	internal static unsafe std.UserInfoIteratorBase* NormalizeUserInfoIteratorBase(std.UserInfoIteratorBase* iterator)
 	{
-		NormalizeHjIterator((std.UserInfoIteratorCore*)iterator);
+		NormalizeUserInfoIteratorCore((std.UserInfoIteratorCore*)iterator);
 		return iterator;
 	}
 
-	internal static unsafe std.UserInfoIteratorCore* NormalizeHjIterator(std.UserInfoIteratorCore* iterator)
+	internal static unsafe std.UserInfoIteratorCore* NormalizeUserInfoIteratorCore(std.UserInfoIteratorCore* iterator)
 	{
 		ResetIteratorBaseAux((std._Iterator_base_aux*)iterator);
 		return iterator;
@@ -936,7 +936,7 @@ internal partial class Module1
 	/// The error is recorded first, so it is kept even when recovery fails. The result is whether
 	/// the skip reached a token of the requested type.
 	/// </summary>
-	internal static unsafe bool TryReadUntilToken(Json.Reader* reader, std.CharBuffer* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
+	internal static unsafe bool TryReadUntilToken(Json.Reader* reader, std.basic_string* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
 	{
 		AddError(reader, message, token, null);
 		bool result = SkipUntilToken(reader, skipUntilToken);

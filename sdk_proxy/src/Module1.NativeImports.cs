@@ -180,17 +180,17 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* AssignStream(std.af* target, std.af* source);
+    public static extern unsafe std.basic_string* AssignStream(std.basic_string* target, std.basic_string* source);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void CloseStream(std.af* stream);
+    public static extern unsafe void CloseStream(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* GetStreamBuffer(std.af* stream);
+    public static extern unsafe sbyte* GetStreamBuffer(std.basic_string* stream);
 
     /// <summary>
     /// The @ only lets the C# keyword serve as a member name; the native symbol is unaffected.
@@ -247,32 +247,32 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* ResetStream(std.af* stream);
+    public static extern unsafe std.basic_string* ResetStream(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* OpenStreamFile(std.af* stream, sbyte* path);
+    public static extern unsafe std.basic_string* OpenStreamFile(std.basic_string* stream, sbyte* path);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* AppendStream(std.af* target, std.af* source);
+    public static extern unsafe std.basic_string* AppendStream(std.basic_string* target, std.basic_string* source);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* AppendStreamText(std.af* target, sbyte* text);
+    public static extern unsafe std.basic_string* AppendStreamText(std.basic_string* target, sbyte* text);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* InsertStreamText(std.af* target, sbyte* text);
+    public static extern unsafe std.basic_string* InsertStreamText(std.basic_string* target, sbyte* text);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetStreamSize(std.af* stream);
+    public static extern unsafe uint GetStreamSize(std.basic_string* stream);
 
     /// <summary>
     /// A native one-byte bool needs UnmanagedType.U1. The default bool marshalling reads a
@@ -283,7 +283,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static extern unsafe bool IsStreamEmpty(std.af* stream);
+    public static extern unsafe bool IsStreamEmpty(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -426,13 +426,13 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static extern unsafe bool StreamEqualsText(std.af* stream, sbyte* text);
+    public static extern unsafe bool StreamEqualsText(std.basic_string* stream, sbyte* text);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static extern unsafe bool StreamsMatch(std.af* left, std.af* right);
+    public static extern unsafe bool StreamsMatch(std.basic_string* left, std.basic_string* right);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -463,47 +463,47 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* OpenStreamFileMode(std.af* stream, sbyte* path, sbyte* mode);
+    public static extern unsafe std.basic_string* OpenStreamFileMode(std.basic_string* stream, sbyte* path, sbyte* mode);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* ConcatStreams(std.af* target, std.af* source);
+    public static extern unsafe std.basic_string* ConcatStreams(std.basic_string* target, std.basic_string* source);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* AppendCharacter(std.af* target, sbyte character);
+    public static extern unsafe std.basic_string* AppendCharacter(std.basic_string* target, sbyte character);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* GetStreamCharacterAt(std.af* stream, uint index);
+    public static extern unsafe sbyte* GetStreamCharacterAt(std.basic_string* stream, uint index);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* GetStreamData(std.af* stream);
+    public static extern unsafe sbyte* GetStreamData(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetStreamLength(std.af* stream);
+    public static extern unsafe uint GetStreamLength(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetStreamLength(std.af* stream, uint length);
+    public static extern unsafe void SetStreamLength(std.basic_string* stream, uint length);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetStreamPosition(std.af* stream);
+    public static extern unsafe uint GetStreamPosition(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetStreamPosition(std.af* stream, uint position);
+    public static extern unsafe void SetStreamPosition(std.basic_string* stream, uint position);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -523,7 +523,7 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.dz* AssignSubrange(std.dz* buffer, std.af* source, int start, int count);
+    public static extern unsafe std.dz* AssignSubrange(std.dz* buffer, std.basic_string* source, int start, int count);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -533,12 +533,12 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* AssignStateName(std.eb* buffer, std.af* name);
+    public static extern unsafe std.basic_string* AssignStateName(std.eb* buffer, std.basic_string* name);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SwapStreams(std.af* left, std.af* right);
+    public static extern unsafe void SwapStreams(std.basic_string* left, std.basic_string* right);
 
     /// <summary>
     /// The returned structure belongs to the runtime, and the next localeconv or setlocale call may
@@ -562,22 +562,22 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static extern unsafe bool IsStreamLess(std.af* left, std.af* right);
+    public static extern unsafe bool IsStreamLess(std.basic_string* left, std.basic_string* right);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.am* ReadNumberWithDelimiter(std.am* reader, std.af* target, sbyte delimiter);
+    public static extern unsafe std.am* ReadNumberWithDelimiter(std.am* reader, std.basic_string* target, sbyte delimiter);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* ConcatStreamWithText(std.af* result, std.af* left, sbyte* right);
+    public static extern unsafe std.basic_string* ConcatStreamWithText(std.basic_string* result, std.basic_string* left, sbyte* right);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* PrependStreamText(std.af* result, sbyte* left, std.af* right);
+    public static extern unsafe std.basic_string* PrependStreamText(std.basic_string* result, sbyte* left, std.basic_string* right);
 
     /// <summary>
     /// numberOfElements is the destination capacity in bytes, and 0 is returned on success. A count
@@ -638,7 +638,7 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* OpenStreamBuffer(std.af* stream, sbyte* buffer, uint length);
+    public static extern unsafe std.basic_string* OpenStreamBuffer(std.basic_string* stream, sbyte* buffer, uint length);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -750,7 +750,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static extern unsafe bool StreamMatchesText(std.af* stream, sbyte* text);
+    public static extern unsafe bool StreamMatchesText(std.basic_string* stream, sbyte* text);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -765,22 +765,22 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* FillStreamCharacter(std.af* stream, uint count, sbyte character);
+    public static extern unsafe std.basic_string* FillStreamCharacter(std.basic_string* stream, uint count, sbyte character);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.af* AppendStreamCString(std.af* target, sbyte* text);
+    public static extern unsafe std.basic_string* AppendStreamCString(std.basic_string* target, sbyte* text);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.pd* ReadStreamInto(std.af* stream, std.pd* target);
+    public static extern unsafe std.pd* ReadStreamInto(std.basic_string* stream, std.pd* target);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.pd* WriteStreamFrom(std.af* stream, std.pd* source);
+    public static extern unsafe std.pd* WriteStreamFrom(std.basic_string* stream, std.pd* source);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -790,7 +790,7 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* GetStreamCString(std.af* stream);
+    public static extern unsafe sbyte* GetStreamCString(std.basic_string* stream);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -833,7 +833,7 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ap* CopyIteratorTo(std.ap* iterator, std.af* target);
+    public static extern unsafe std.ap* CopyIteratorTo(std.ap* iterator, std.basic_string* target);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -843,12 +843,12 @@ internal partial class Module1 {
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* ReserveStreamCapacity(std.af* stream, uint capacity);
+    public static extern unsafe sbyte* ReserveStreamCapacity(std.basic_string* stream, uint capacity);
 
     [DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint FindStreamCharacter(std.af* stream, sbyte character, uint start);
+    public static extern unsafe uint FindStreamCharacter(std.basic_string* stream, sbyte character, uint start);
 
     /// <summary>
     /// _C must be EOF or a value representable as unsigned char. Widen an sbyte through byte first:
