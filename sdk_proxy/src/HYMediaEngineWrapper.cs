@@ -9,8 +9,7 @@ public class EventHandlerWrapper : IDisposable
         // Copies the event into a local before the null check, so an unsubscribe on another thread
         // between the check and the call cannot cause a NullReferenceException. All raise_ methods
         // below follow this pattern.
-        delegateOnMediaSdkReady el = null;
-        el = EventOnMediaSdkReady;
+        delegateOnMediaSdkReady el = EventOnMediaSdkReady;
         if (el != null)
         {
             el(value0, value1, value2);
@@ -19,8 +18,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnPublishReady EventOnPublishReady;
     protected void raise_EventOnPublishReady(int value0, int value1)
     {
-        delegateOnPublishReady el = null;
-        el = EventOnPublishReady;
+        delegateOnPublishReady el = EventOnPublishReady;
         if (el != null)
         {
             el(value0, value1);
@@ -29,8 +27,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioLinkStatus EventOnAudioLinkStatus;
     protected void raise_EventOnAudioLinkStatus(int value0, int value1, UInt16 value2, IntPtr value3)
     {
-        delegateOnAudioLinkStatus el = null;
-        el = EventOnAudioLinkStatus;
+        delegateOnAudioLinkStatus el = EventOnAudioLinkStatus;
         if (el != null)
         {
             el(value0, value1, value2, value3);
@@ -39,8 +36,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioStreamStarted EventOnAudioStreamStarted;
     protected void raise_EventOnAudioStreamStarted(Int64 value0)
     {
-        delegateOnAudioStreamStarted el = null;
-        el = EventOnAudioStreamStarted;
+        delegateOnAudioStreamStarted el = EventOnAudioStreamStarted;
         if (el != null)
         {
             el(value0);
@@ -49,8 +45,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioStreamStoped EventOnAudioStreamStoped;
     protected void raise_EventOnAudioStreamStoped(Int64 value0)
     {
-        delegateOnAudioStreamStoped el = null;
-        el = EventOnAudioStreamStoped;
+        delegateOnAudioStreamStoped el = EventOnAudioStreamStoped;
         if (el != null)
         {
             el(value0);
@@ -59,8 +54,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioVolumeArrived EventOnAudioVolumeArrived;
     protected void raise_EventOnAudioVolumeArrived(Int64 value0, int value1)
     {
-        delegateOnAudioVolumeArrived el = null;
-        el = EventOnAudioVolumeArrived;
+        delegateOnAudioVolumeArrived el = EventOnAudioVolumeArrived;
         if (el != null)
         {
             el(value0, value1);
@@ -69,8 +63,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioRenderVolume EventOnAudioRenderVolume;
     protected void raise_EventOnAudioRenderVolume(Int64 value0, int value1)
     {
-        delegateOnAudioRenderVolume el = null;
-        el = EventOnAudioRenderVolume;
+        delegateOnAudioRenderVolume el = EventOnAudioRenderVolume;
         if (el != null)
         {
             el(value0, value1);
@@ -79,8 +72,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioCaptureVolume EventOnAudioCaptureVolume;
     protected void raise_EventOnAudioCaptureVolume(int value0)
     {
-        delegateOnAudioCaptureVolume el = null;
-        el = EventOnAudioCaptureVolume;
+        delegateOnAudioCaptureVolume el = EventOnAudioCaptureVolume;
         if (el != null)
         {
             el(value0);
@@ -89,8 +81,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioLinkStatics EventOnAudioLinkStatics;
     protected void raise_EventOnAudioLinkStatics(int value0, int value1, int value2, int value3, int value4, int value5)
     {
-        delegateOnAudioLinkStatics el = null;
-        el = EventOnAudioLinkStatics;
+        delegateOnAudioLinkStatics el = EventOnAudioLinkStatics;
         if (el != null)
         {
             el(value0, value1, value2, value3, value4, value5);
@@ -99,8 +90,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnPlayAudioStateNotify EventOnPlayAudioStateNotify;
     protected void raise_EventOnPlayAudioStateNotify(Int64 value0, int value1, int value2, int value3, int value4)
     {
-        delegateOnPlayAudioStateNotify el = null;
-        el = EventOnPlayAudioStateNotify;
+        delegateOnPlayAudioStateNotify el = EventOnPlayAudioStateNotify;
         if (el != null)
         {
             el(value0, value1, value2, value3, value4);
@@ -109,8 +99,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnChannelAudioStateNotify EventOnChannelAudioStateNotify;
     protected void raise_EventOnChannelAudioStateNotify(int value0)
     {
-        delegateOnChannelAudioStateNotify el = null;
-        el = EventOnChannelAudioStateNotify;
+        delegateOnChannelAudioStateNotify el = EventOnChannelAudioStateNotify;
         if (el != null)
         {
             el(value0);
@@ -119,8 +108,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnNoVideoNotify EventOnNoVideoNotify;
     protected void raise_EventOnNoVideoNotify(string value0, int value1)
     {
-        delegateOnNoVideoNotify el = null;
-        el = EventOnNoVideoNotify;
+        delegateOnNoVideoNotify el = EventOnNoVideoNotify;
         if (el != null)
         {
             el(value0, value1);
@@ -129,8 +117,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAppUplinkFlow EventOnAppUplinkFlow;
     protected void raise_EventOnAppUplinkFlow(int value0, Int64 value1, int value2, int value3)
     {
-        delegateOnAppUplinkFlow el = null;
-        el = EventOnAppUplinkFlow;
+        delegateOnAppUplinkFlow el = EventOnAppUplinkFlow;
         if (el != null)
         {
             el(value0, value1, value2, value3);
@@ -139,8 +126,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnStatisticalReport EventOnStatisticalReport;
     protected void raise_EventOnStatisticalReport(Int32 value0, Int64 value1, IntPtr value2)
     {
-        delegateOnStatisticalReport el = null;
-        el = EventOnStatisticalReport;
+        delegateOnStatisticalReport el = EventOnStatisticalReport;
         if (el != null)
         {
             el(value0, value1, value2);
@@ -149,8 +135,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioPlaybackData EventOnAudioPlaybackData;
     protected void raise_EventOnAudioPlaybackData(int value0, int value1, byte[] value2)
     {
-        delegateOnAudioPlaybackData el = null;
-        el = EventOnAudioPlaybackData;
+        delegateOnAudioPlaybackData el = EventOnAudioPlaybackData;
         if (el != null)
         {
             el(value0, value1, value2);
@@ -159,8 +144,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnNoAvailable EventOnNoAvailable;
     protected void raise_EventOnNoAvailable(Int32 value0, Int64 value1, Int64 value2)
     {
-        delegateOnNoAvailable el = null;
-        el = EventOnNoAvailable;
+        delegateOnNoAvailable el = EventOnNoAvailable;
         if (el != null)
         {
             el(value0, value1, value2);
@@ -169,8 +153,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnAudioPublishStatus EventOnAudioPublishStatus;
     protected void raise_EventOnAudioPublishStatus(Int32 value0)
     {
-        delegateOnAudioPublishStatus el = null;
-        el = EventOnAudioPublishStatus;
+        delegateOnAudioPublishStatus el = EventOnAudioPublishStatus;
         if (el != null)
         {
             el(value0);
@@ -179,8 +162,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnLinkInfoNotity EventOnLinkInfoNotity;
     protected void raise_EventOnLinkInfoNotity(Int32 value0, Int64 value1, Int32 value2, Int32 value3, Int32 value4, IntPtr value5)
     {
-        delegateOnLinkInfoNotity el = null;
-        el = EventOnLinkInfoNotity;
+        delegateOnLinkInfoNotity el = EventOnLinkInfoNotity;
         if (el != null)
         {
             el(value0, value1, value2, value3, value4, value5);
@@ -189,8 +171,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnVideoStreamArrived EventOnVideoStreamArrived;
     protected void raise_EventOnVideoStreamArrived(Int64 value0, Int64 value1, Int64 value2, Int64 value3, Int32 value4, string value5)
     {
-        delegateOnVideoStreamArrived el = null;
-        el = EventOnVideoStreamArrived;
+        delegateOnVideoStreamArrived el = EventOnVideoStreamArrived;
         if (el != null)
         {
             el(value0, value1, value2, value3, value4, value5);
@@ -199,8 +180,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnVideoStreamClosed EventVideoStreamClosed;
     protected void raise_EventVideoStreamClosed(Int64 value0, Int64 value1, Int64 value2, Int64 value3)
     {
-        delegateOnVideoStreamClosed el = null;
-        el = EventVideoStreamClosed;
+        delegateOnVideoStreamClosed el = EventVideoStreamClosed;
         if (el != null)
         {
             el(value0, value1, value2, value3);
@@ -209,8 +189,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateOnVideoStreamRetry EventOnVideoStreamRetry;
     protected void raise_EventOnVideoStreamRetry(Int64 value0, Int64 value1, Int64 value2, Int64 value3, string value4)
     {
-        delegateOnVideoStreamRetry el = null;
-        el = EventOnVideoStreamRetry;
+        delegateOnVideoStreamRetry el = EventOnVideoStreamRetry;
         if (el != null)
         {
             el(value0, value1, value2, value3, value4);
@@ -219,8 +198,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateProxyLog EventProxyLog;
     protected void raise_EventProxyLog(string value0)
     {
-        delegateProxyLog el = null;
-        el = EventProxyLog;
+        delegateProxyLog el = EventProxyLog;
         if (el != null)
         {
             el(value0);
@@ -229,8 +207,7 @@ public class EventHandlerWrapper : IDisposable
     public event delegateDeviceCaptureVolume EventDeviceCaptureVolume;
     protected void raise_EventDeviceCaptureVolume(int value0)
     {
-        delegateDeviceCaptureVolume el = null;
-        el = EventDeviceCaptureVolume;
+        delegateDeviceCaptureVolume el = EventDeviceCaptureVolume;
         if (el != null)
         {
             el(value0);
@@ -265,10 +242,9 @@ public class EventHandlerWrapper : IDisposable
     unsafe public void onVideoStreamArrived(UInt64 groupId, UInt64 streamId, UInt64 publishId,
     UInt64 sid, UInt32 autoSubscribe, SByte* _streamName, UInt32 _streamNameSize)
     {
-        string stSname = null;
         // Reads exactly _streamNameSize bytes as ANSI, so the name needs no terminating zero. A
         // zero size gives an empty string.
-        stSname = Marshal.PtrToStringAnsi((IntPtr)(_streamName),(int)(_streamNameSize));
+        string stSname = Marshal.PtrToStringAnsi((IntPtr)(_streamName),(int)(_streamNameSize));
         raise_EventOnVideoStreamArrived((Int64)groupId, (Int64)streamId, (Int64)publishId,
             (Int64)sid, (int)autoSubscribe, stSname);
     }
@@ -279,10 +255,9 @@ public class EventHandlerWrapper : IDisposable
     unsafe public void onVideoStreamRetry(UInt64 groupId, UInt64 streamId, UInt64 publishId,
         UInt64 sid, SByte* _streamName, UInt32 _streamNameSize)
     {
-        string stSname = null;
         // Same length-bounded ANSI read as onVideoStreamArrived. The name is copied into a managed
         // string before the event is raised.
-        stSname = Marshal.PtrToStringAnsi((IntPtr)(_streamName),(int)(_streamNameSize));
+        string stSname = Marshal.PtrToStringAnsi((IntPtr)(_streamName),(int)(_streamNameSize));
         raise_EventOnVideoStreamRetry((Int64)groupId, (Int64)streamId, (Int64)publishId,
             (Int64)sid, stSname);
     }
@@ -293,7 +268,7 @@ public class EventHandlerWrapper : IDisposable
     unsafe public void onAudioLinkStatus(UInt32 _state, UInt32 _ip, UInt16 _port, void* _rawData, UInt32 _rawSize)
     {
         // As with link info, the raw buffer is dropped and handlers always get IntPtr.Zero.
-        raise_EventOnAudioLinkStatus((int)_state, (int)_ip, (UInt16)_port, IntPtr.Zero);
+        raise_EventOnAudioLinkStatus((int)_state, (int)_ip, _port, IntPtr.Zero);
     }
     public void onAudioPublishStatus(UInt32 status_)
     {
@@ -309,7 +284,7 @@ public class EventHandlerWrapper : IDisposable
     }
     public void onAudioVolumeArrived(UInt64 _uid, int _volume)
     {
-        raise_EventOnAudioVolumeArrived((Int64)_uid, (int)_volume);
+        raise_EventOnAudioVolumeArrived((Int64)_uid, _volume);
     }
     public void onAudioRenderVolume(UInt64 _uid, UInt32 _Volume)
     {
@@ -359,8 +334,7 @@ public class EventHandlerWrapper : IDisposable
         // Copies len bytes into a fresh managed array so handlers get data they can keep after the
         // callback returns. A len of 0 gives an empty array; a negative len makes the array
         // allocation throw.
-        byte[] bData = null;
-        bData = new byte[len];
+        byte[] bData = new byte[len];
         Marshal.Copy((IntPtr)(data),bData,0,len);
         raise_EventOnAudioPlaybackData((int)_channelCount, (int)_sampleRate, bData);
     }
@@ -408,15 +382,15 @@ public partial class HYMediaEngineProxy : EventHandlerWrapper, IDisposable
             eventHandler_ = null;
             m_HYMediaEngine = null;
         };
-        bool flag0 = false;
+        bool initialized = false;
         try
         {
             _initEnginer();
-            flag0 = true;
+            initialized = true;
         }
         finally
         {
-            if (!(flag0))
+            if (!initialized)
             {
                 base.Dispose(true);
             }

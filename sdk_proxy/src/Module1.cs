@@ -6,10 +6,8 @@ internal partial class Module1
 {
     internal static int main(string[] args)
     {
-        int num = 0;
         Console.WriteLine("Hello World");
-        num = 0;
-        return num;
+        return 0;
     }
 
     internal static int Main(string[] args) => main(args);
@@ -293,7 +291,7 @@ internal partial class Module1
         // The length prefix is 16 bits, so a blob over 65535 bytes is flagged as an error and
         // written as an empty blob; for example a 70000-byte string yields the prefix 0 and no
         // data.
-        if (len > 65535U)
+        if (len > ushort.MaxValue)
         {
             *((byte*)pack + 8 + sizeof(void*)) = 1;
             len = 0U;
@@ -482,9 +480,9 @@ internal partial class Module1
         WriteUInt64(WriteUInt32(pk, *(uint*)((byte*)info + 100)), *(ulong*)((byte*)info + 104));
     }
 
-    unsafe internal static void ReleaseDxObject(DxObject* A_0)
+    unsafe internal static void ReleaseDxObject(DxObject* dxObject)
     {
-        ReleaseDxBase((DxBase*)A_0);
+        ReleaseDxBase((DxBase*)dxObject);
     }
 
     unsafe internal static void PackFuzzyQueryParam(FuzzyQueryParam* info, Pack* pk)

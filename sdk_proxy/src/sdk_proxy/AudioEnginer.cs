@@ -18,12 +18,12 @@ namespace sdk_proxy
         }
 
         /// <summary>
-        /// Standard dispose pattern: A_0 is true only from Dispose(); no finalizer calls it with
+        /// Standard dispose pattern: disposing is true only from Dispose(); no finalizer calls it with
         /// false here, so the managed cleanup runs just on an explicit dispose.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DestructorPart();
             }
@@ -80,9 +80,9 @@ class YYProtocolPacket : IDisposable
         return packet;
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestructorPart();
         }
