@@ -8,15 +8,15 @@ internal partial class Module1 {
         } else {
             result = 1;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsProcessAttach() {
-        return (byte)(__native_dllmain_reason == 1u ? 1 : 0) != 0;
+        return __native_dllmain_reason == 1u;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsProcessDetach() {
-        return (byte)(__native_dllmain_reason == 0u ? 1 : 0) != 0;
+        return __native_dllmain_reason == 0u;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsVcclrItReasonSet() {
@@ -26,7 +26,7 @@ internal partial class Module1 {
         } else {
             result = 1;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsOtherDllMainReason() {
@@ -38,7 +38,7 @@ internal partial class Module1 {
         }
         // If no DllMain reason has been recorded, the call is treated as coming from some other
         // reason.
-        if ((byte)dllMainSet == 0) {
+        if (dllMainSet == 0) {
             return true;
         }
         int vcclritSet;
@@ -47,18 +47,18 @@ internal partial class Module1 {
         } else {
             vcclritSet = 1;
         }
-        if ((byte)vcclritSet != 0) {
+        if (vcclritSet != 0) {
             return true;
         }
         int result;
         // When a DllMain reason is set and no vcclrit reason is set, the result is true only if
         // that reason is neither process attach (1) nor process detach (0).
-        if ((byte)(__native_dllmain_reason == 1u ? 1 : 0) == 0 && (byte)(__native_dllmain_reason == 0u ? 1 : 0) == 0) {
+        if (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u) {
             result = 1;
         } else {
             result = 0;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
     internal static unsafe int KeepAliveCallback(void* cookie) {
         // Keeps a boxed object alive through this point. The callback itself does no work and
@@ -77,7 +77,7 @@ internal partial class Module1 {
         } else {
             result = 0;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInitialized() {
@@ -144,7 +144,7 @@ internal partial class Module1 {
             // that still hold a reference skip it.
             bool isLastReference = System.Threading.Interlocked.Decrement(ref unloadRefCount) == 0;
             _app_exit_callback();
-            if ((byte)(isLastReference ? 1 : 0) != 0) {
+            if (isLastReference) {
                 CompleteShutdown();
             }
         }
@@ -155,7 +155,7 @@ internal partial class Module1 {
         try {
             // This mirrors OnProcessExit but has no guard, because it is reached from the load
             // failure path after this module has already counted itself in unloadRefCount.
-            bool isLastReference = (byte)(System.Threading.Interlocked.Decrement(ref unloadRefCount) == 0 ? 1 : 0) != 0;
+            bool isLastReference = System.Threading.Interlocked.Decrement(ref unloadRefCount) == 0;
             RunAppExitCallback();
             if (isLastReference) {
                 CompleteShutdown();
@@ -253,7 +253,7 @@ internal partial class Module1 {
         } else {
             result = 1;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void EnsureHandleAllocated() {
@@ -512,8 +512,7 @@ internal partial class Module1 {
     /// Placement form: no memory is allocated, and the given address is returned unchanged.
     /// </summary>
     internal static unsafe void* PlacementAllocate(uint size, void* _Where) {
-        void* result = _Where;
-        return result;
+        return _Where;
     }
     internal static unsafe void delete(void* memory, void* place) {
     }
@@ -530,8 +529,7 @@ internal partial class Module1 {
     }
     internal static unsafe Json.ValueIterator* ValueIteratorIncrement(Json.ValueIterator* self) {
         ValueIteratorAdvance((Json.ValueIteratorBase*)self);
-        Json.ValueIterator* result = self;
-        return result;
+        return self;
     }
     internal static unsafe Json.Value* ValueIteratorDereference(Json.ValueIterator* self) {
         Json.Value* result = ValueIteratorDeref((Json.ValueIteratorBase*)self);
@@ -596,13 +594,11 @@ internal partial class Module1 {
     }
     internal static unsafe std.NextVerifyIterator* ConstructFromFirst(std.NextVerifyVector* vector, std.NextVerifyIterator* iterator) {
         InitNextVerifyIterator(iterator, (udbauth.NextVerify*)*(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
-        std.NextVerifyIterator* result = iterator;
-        return result;
+        return iterator;
     }
     internal static unsafe std.NextVerifyIterator* ConstructFromLast(std.NextVerifyVector* vector, std.NextVerifyIterator* iterator) {
         InitNextVerifyIterator(iterator, (udbauth.NextVerify*)*(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
-        std.NextVerifyIterator* result = iterator;
-        return result;
+        return iterator;
     }
     internal static unsafe uint GetChunkCount(std.NextVerifyVector* vector) {
         // Offset 12 is the first element and offset 16 is one past the last. Each element is 128
@@ -805,64 +801,56 @@ internal partial class Module1 {
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroyTimeoutEventAt(udbauth.TimeoutEvent* pointer, uint flags) {
         TimeoutEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroyRefreshPicEventAt(udbauth.RefreshPicEvent* pointer, uint flags) {
         RefreshPicEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroyKickOffEventAt(udbauth.KickOffEvent* pointer, uint flags) {
         KickOffEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroyAnonymousEventAt(udbauth.AnonymousEvent* pointer, uint flags) {
         AnonymousEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroySendSmsEventAt(udbauth.SendSmsEvent* pointer, uint flags) {
         SendSmsEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroyRegisterEventAt(udbauth.RegisterEvent* pointer, uint flags) {
         RegisterEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void* DestroyAuthCheckRegEventAt(udbauth.AuthCheckRegEvent* pointer, uint flags) {
         AuthCheckRegEventDestructor(pointer);
         if ((flags & 1u) != 0u) {
             delete((void*)pointer);
         }
-        void* result = (void*)pointer;
-        return result;
+        return pointer;
     }
     internal static unsafe void DestroyFqNode(std.FqNode* node) {
         DestroyFzNode((std.FzNode*)node);
@@ -944,12 +932,10 @@ internal partial class Module1 {
     }
     internal static unsafe std.RecordIterator* ConstructRecordsFromBegin(std.RecordVector* vector, std.RecordIterator* iterator) {
         InitRecordIterator(iterator, *(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
-        std.RecordIterator* result = iterator;
-        return result;
+        return iterator;
     }
     internal static unsafe std.RecordIterator* ConstructRecordsFromEnd(std.RecordVector* vector, std.RecordIterator* iterator) {
         InitRecordIterator(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
-        std.RecordIterator* result = iterator;
-        return result;
+        return iterator;
     }
 }

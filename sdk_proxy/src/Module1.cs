@@ -222,22 +222,19 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool ReservePackBuffer(PackBuffer* buffer, uint n)
     {
-        bool result = ReservePackBufferBase((PackBufferBase*)buffer, n, 0);
-        return result;
+        return ReservePackBufferBase((PackBufferBase*)buffer, n, 0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool WritePackBuffer(PackBuffer* buffer, sbyte* data, uint size)
     {
-        bool result = AppendPackBufferBase((PackBufferBase*)buffer, data, size);
-        return result;
+        return AppendPackBufferBase((PackBufferBase*)buffer, data, size);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool ReplacePackBuffer(PackBuffer* buffer, uint pos, sbyte* rep, uint n)
     {
-        bool result = ReplacePackBufferBase((PackBufferBase*)buffer, pos, rep, n);
-        return result;
+        return ReplacePackBufferBase((PackBufferBase*)buffer, pos, rep, n);
     }
 
     /// <summary>
@@ -282,8 +279,7 @@ internal partial class Module1
 
     unsafe internal static Pack* WritePackString(Pack* pack, NativeStringBuffer* s)
     {
-        Pack* result = WritePackBlob(pack, (void*)GetNativeStringData(s), GetNativeStringSize(s));
-        return result;
+        return WritePackBlob(pack, (void*)GetNativeStringData(s), GetNativeStringSize(s));
     }
 
     unsafe internal static Pack* WritePackBlob(Pack* pack, void* s, uint len)
@@ -298,8 +294,7 @@ internal partial class Module1
         }
         // The 16-bit length goes out before the bytes; readers must take the same two-byte prefix
         // first.
-        Pack* result = WritePackBytes(PushUInt16(pack, (ushort)len), s, len);
-        return result;
+        return WritePackBytes(PushUInt16(pack, (ushort)len), s, len);
     }
 
     unsafe internal static uint ReplacePackBytes(Pack* pack, uint pos, void* data, uint rplen)
@@ -310,8 +305,7 @@ internal partial class Module1
         }
         // Returns the position just past the replaced range even when the replace fails, so
         // chained replaces keep advancing; only the error flag shows the failure.
-        uint result = pos + rplen;
-        return result;
+        return pos + rplen;
     }
 
     unsafe internal static ushort KeepUInt16Value(Unpack* unpack, ushort i16)
