@@ -44,8 +44,7 @@ namespace SelreDex
                         + "." + nowDttm.Millisecond.ToString();
                 string f = s + " TeamVoice: Pid=" + Process.GetCurrentProcess().Id.ToString() + " Tid =" + Thread.CurrentThread.ManagedThreadId.ToString() + ":" + temp + "  ==>>> ";
                 // Text logged without arguments is written as it is, braces included.
-                f += args.Length == 0 ? format : string.Format(format, args);
-                string msg = f;
+                string msg = f + (args.Length == 0 ? format : string.Format(format, args));
 
                 // The text is built on the calling thread and written on a pool thread. Lines from
                 // separate calls may reach the file out of order.
